@@ -24,7 +24,7 @@ namespace CoolMod
         public static Dictionary<string, GameObject> allPivo = new Dictionary<string, GameObject>();
 
         [HarmonyPatch(typeof(Skull), "Start")]
-        public static class fumofiy
+        public static class SkullStartPatch
         {
             public static void Prefix(Skull __instance)
             {

@@ -1,5 +1,4 @@
 using BepInEx;
-using CoolMod;
 using HarmonyLib;
 using System.Collections.Generic;
 using UnityEngine;
@@ -56,10 +55,9 @@ namespace CoolMod
 
                     // Indexing throws KeyNotFoundException if Awake did not fill the dictionary;
                     // keys here always match the two added in Awake.
-                    GameObject pivo = allPivo[key];
                     // Parenting to the renderer's transform makes the local offsets below relative
                     // to the skull.
-                    GameObject instantiatedPivo = Instantiate(pivo, target.transform);
+                    GameObject instantiatedPivo = Instantiate(allPivo[key], target.transform);
                     instantiatedPivo.transform.localRotation = Quaternion.Euler(0f, 20f, 100f);
                     instantiatedPivo.transform.localPosition = new Vector3(0f, 0f, -0.05f);
                     // Scale of 100 on each axis enlarges the bottle to match the skull model's
